@@ -498,6 +498,9 @@ namespace MotorLoader
 			// checkBoxEnableCurrentProtection
 			//
 			checkBoxEnableCurrentProtection.AutoSize = true;
+			// Starts disabled like the port box: the DiSco handler enables it when
+			// InitializeSettings chooses DiSco, and with the COM port it stays off.
+			checkBoxEnableCurrentProtection.Enabled = false;
 			checkBoxEnableCurrentProtection.Location = new Point (97, 20);
 			checkBoxEnableCurrentProtection.Name = "checkBoxEnableCurrentProtection";
 			checkBoxEnableCurrentProtection.Size = new Size (108, 18);
@@ -508,6 +511,8 @@ namespace MotorLoader
 			// checkBoxDeferCurrentError
 			//
 			checkBoxDeferCurrentError.AutoSize = true;
+			// Starts disabled for the same reason as current protection.
+			checkBoxDeferCurrentError.Enabled = false;
 			checkBoxDeferCurrentError.Location = new Point (203, 20);
 			checkBoxDeferCurrentError.Name = "checkBoxDeferCurrentError";
 			checkBoxDeferCurrentError.Size = new Size (120, 18);

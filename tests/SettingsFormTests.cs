@@ -46,6 +46,7 @@ namespace MotorLoader.Tests
 				Assert.Equal (!useCOMPort, Find<CheckBox> (form, "checkBoxUnexpectedSourceTypeWarning").Checked);
 				Assert.Equal (useCOMPort, Find<CheckBox> (form, "checkBoxUnintendedSourceTypeWarning").Checked);
 				Assert.Equal (!useCOMPort, Find<CheckBox> (form, "checkBoxEditorChangedWarning").Checked);
+				AssertInterfaceControls (form, useCOMPort);
 
 				List<string> ports = new List<string> (SerialPort.GetPortNames ());
 				ports.Sort ();
@@ -53,5 +54,15 @@ namespace MotorLoader.Tests
 			}
 		}
 
+
+		/// <summary>
+		/// Only the chosen interface's controls are enabled.
+		/// </summary>
+		private static void AssertInterfaceControls (Form form, bool useCOMPort) {
+			Assert.Equal (useCOMPort, Find<ComboBox> (form, "comboBoxTargetCOMPort").Enabled);
+			Assert.Equal (useCOMPort, Find<CheckBox> (form, "checkBoxManualControl").Enabled);
+			Assert.Equal (!useCOMPort, Find<CheckBox> (form, "checkBoxEnableCurrentProtection").Enabled);
+			Assert.Equal (!useCOMPort, Find<CheckBox> (form, "checkBoxDeferCurrentError").Enabled);
+		}
 	}
 }
