@@ -196,7 +196,6 @@ namespace MotorLoader
 			// The default string sort is not numeric, so "COM10" lands before "COM2".
 			ports.Sort ();
 
-			SerialPort port = new SerialPort ();
 			comboBoxTargetCOMPort.Items.AddRange (ports.ToArray ());
 		}
 
