@@ -20,11 +20,11 @@ namespace MotorLoader
 		private Panel panel;
 		private Button buttonClose;
 		private Button buttonOK;
-		private TabControl tabControl1;
+		private TabControl tabControl;
 		private TabPage tabPageConnectionSettings;
 		private TabPage tabPageWarnings;
-		private Panel panel1;
-		private Label label1;
+		private Panel panelWarnings;
+		private Label labelWarnings;
 		private CheckBox checkBoxEditorChangedWarning;
 		private CheckBox checkBoxUnintendedSourceTypeWarning;
 		private CheckBox checkBoxUnexpectedSourceTypeWarning;
@@ -274,25 +274,25 @@ namespace MotorLoader
 			checkBoxZeroSizeBufferWarning = new CheckBox ();
 			comboBoxTargetCOMPort = new ComboBox ();
 			panel = new Panel ();
-			tabControl1 = new TabControl ();
+			tabControl = new TabControl ();
 			tabPageConnectionSettings = new TabPage ();
 			groupBox = new GroupBox ();
 			checkBoxManualControl = new CheckBox ();
 			radioButtonSourceCOMPort = new RadioButton ();
 			radioButtonSourceDiSco = new RadioButton ();
 			tabPageWarnings = new TabPage ();
-			panel1 = new Panel ();
-			label1 = new Label ();
+			panelWarnings = new Panel ();
+			labelWarnings = new Label ();
 			checkBoxEnableCurrentProtection = new CheckBox ();
 			checkBoxDeferCurrentError = new CheckBox ();
 			// Layout is suspended until every property is set, which avoids repeated relayouts
 			// while controls are added.
 			panel.SuspendLayout ();
-			tabControl1.SuspendLayout ();
+			tabControl.SuspendLayout ();
 			tabPageConnectionSettings.SuspendLayout ();
 			groupBox.SuspendLayout ();
 			tabPageWarnings.SuspendLayout ();
-			panel1.SuspendLayout ();
+			panelWarnings.SuspendLayout ();
 			SuspendLayout ();
 			//
 			// buttonClose
@@ -383,17 +383,17 @@ namespace MotorLoader
 			panel.Size = new Size (366, 60);
 			panel.TabIndex = 0;
 			//
-			// tabControl1
+			// tabControl
 			//
-			tabControl1.Controls.Add (tabPageConnectionSettings);
-			tabControl1.Controls.Add (tabPageWarnings);
-			tabControl1.Dock = DockStyle.Fill;
-			tabControl1.Location = new Point (0, 0);
-			tabControl1.Margin = new Padding (0);
-			tabControl1.Name = "tabControl1";
-			tabControl1.SelectedIndex = 0;
-			tabControl1.Size = new Size (366, 240);
-			tabControl1.TabIndex = 0;
+			tabControl.Controls.Add (tabPageConnectionSettings);
+			tabControl.Controls.Add (tabPageWarnings);
+			tabControl.Dock = DockStyle.Fill;
+			tabControl.Location = new Point (0, 0);
+			tabControl.Margin = new Padding (0);
+			tabControl.Name = "tabControl";
+			tabControl.SelectedIndex = 0;
+			tabControl.Size = new Size (366, 240);
+			tabControl.TabIndex = 0;
 			//
 			// tabPageConnectionSettings
 			//
@@ -459,7 +459,7 @@ namespace MotorLoader
 			//
 			// tabPageWarnings
 			//
-			tabPageWarnings.Controls.Add (panel1);
+			tabPageWarnings.Controls.Add (panelWarnings);
 			tabPageWarnings.Location = new Point (4, 23);
 			tabPageWarnings.Name = "tabPageWarnings";
 			tabPageWarnings.Padding = new Padding (3);
@@ -468,29 +468,29 @@ namespace MotorLoader
 			tabPageWarnings.Text = "Предупреждения";
 			tabPageWarnings.UseVisualStyleBackColor = true;
 			//
-			// panel1
+			// panelWarnings
 			//
-			panel1.BackColor = Color.White;
-			panel1.Controls.Add (label1);
-			panel1.Controls.Add (checkBoxEditorChangedWarning);
-			panel1.Controls.Add (checkBoxUnintendedSourceTypeWarning);
-			panel1.Controls.Add (checkBoxUnexpectedSourceTypeWarning);
-			panel1.Controls.Add (checkBoxZeroSizeBufferWarning);
-			panel1.Dock = DockStyle.Fill;
-			panel1.Location = new Point (3, 3);
-			panel1.Name = "panel1";
-			panel1.Size = new Size (352, 207);
-			panel1.TabIndex = 1;
+			panelWarnings.BackColor = Color.White;
+			panelWarnings.Controls.Add (labelWarnings);
+			panelWarnings.Controls.Add (checkBoxEditorChangedWarning);
+			panelWarnings.Controls.Add (checkBoxUnintendedSourceTypeWarning);
+			panelWarnings.Controls.Add (checkBoxUnexpectedSourceTypeWarning);
+			panelWarnings.Controls.Add (checkBoxZeroSizeBufferWarning);
+			panelWarnings.Dock = DockStyle.Fill;
+			panelWarnings.Location = new Point (3, 3);
+			panelWarnings.Name = "panelWarnings";
+			panelWarnings.Size = new Size (352, 207);
+			panelWarnings.TabIndex = 1;
 			//
-			// label1
+			// labelWarnings
 			//
-			label1.AutoSize = true;
-			label1.Font = new Font ("Arial", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte) (204)));
-			label1.Location = new Point (8, 15);
-			label1.Name = "label1";
-			label1.Size = new Size (166, 14);
-			label1.TabIndex = 4;
-			label1.Text = "Выводить предупреждения:";
+			labelWarnings.AutoSize = true;
+			labelWarnings.Font = new Font ("Arial", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte) (204)));
+			labelWarnings.Location = new Point (8, 15);
+			labelWarnings.Name = "labelWarnings";
+			labelWarnings.Size = new Size (166, 14);
+			labelWarnings.TabIndex = 4;
+			labelWarnings.Text = "Выводить предупреждения:";
 			//
 			// checkBoxEnableCurrentProtection
 			//
@@ -526,7 +526,7 @@ namespace MotorLoader
 			// Docking is processed in reverse order of addition. The bottom panel, added last,
 			// takes its strip first, and the tab control fills what is left. Reversing these two
 			// adds would let the tab control cover the buttons.
-			Controls.Add (tabControl1);
+			Controls.Add (tabControl);
 			Controls.Add (panel);
 			Font = new Font ("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte) (204)));
 			Icon = ((Icon) (resources.GetObject ("$this.Icon")));
@@ -537,15 +537,15 @@ namespace MotorLoader
 			StartPosition = FormStartPosition.Manual;
 			Text = "Настройки";
 			panel.ResumeLayout (false);
-			tabControl1.ResumeLayout (false);
+			tabControl.ResumeLayout (false);
 			tabPageConnectionSettings.ResumeLayout (false);
 			groupBox.ResumeLayout (false);
 			// The group and the warnings panel hold AutoSize controls, so they are laid out
 			// explicitly once resumed.
 			groupBox.PerformLayout ();
 			tabPageWarnings.ResumeLayout (false);
-			panel1.ResumeLayout (false);
-			panel1.PerformLayout ();
+			panelWarnings.ResumeLayout (false);
+			panelWarnings.PerformLayout ();
 			ResumeLayout (false);
 		}
 
